@@ -788,11 +788,10 @@ namespace RenbeNex.PluginSdk
             // propagates to the caller.
             using (var file = new StreamWriter("DashTemplates\\GS - Options\\RenbeNexOptions.txt"))
             {
-                // Decimal values are formatted with the current culture, so a user locale with a
-                // comma decimal separator writes "3,5" instead of "3.5". A reader that expects a
-                // dot would then misread the speed. A null nullable decimal formats as an empty
-                // string, giving "ScrollSpeed = " with nothing after it.
-                file.WriteLine("ScrollSpeed = " + ScrollSpeed.value.ToString());
+                // Decimal values are formatted with the invariant culture, so every locale writes
+                // "3.5", the form the settings screen reads back. A null nullable decimal formats
+                // as an empty string, giving "ScrollSpeed = " with nothing after it.
+                file.WriteLine("ScrollSpeed = " + ScrollSpeed.value?.ToString(System.Globalization.CultureInfo.InvariantCulture));
                 file.WriteLine("Theme = " + ThemeNumber.value.ToString());
                 file.WriteLine("Gloss Side = " + GlossSideCheckBoxChecked.value.ToString());
                 file.WriteLine("Gloss Scroll = " + GlossScrollCheckBoxChecked.value.ToString());
@@ -819,10 +818,10 @@ namespace RenbeNex.PluginSdk
                 file.WriteLine("CustomThemeColourText = " + CustomThemeColourTextText.value);
                 // PageChangeSpeed, IntervalRefreshTime and PitExitDisplayFrames are nullable
                 // decimals and share the empty-output and culture behaviour of ScrollSpeed.
-                file.WriteLine("PageChangeSpeed = " + PageChangeSpeed.value.ToString());
+                file.WriteLine("PageChangeSpeed = " + PageChangeSpeed.value?.ToString(System.Globalization.CultureInfo.InvariantCulture));
                 file.WriteLine("IntervalVisible = " + IntervalCheckBoxChecked.value.ToString());
-                file.WriteLine("IntervalRefreshTime = " + IntervalRefreshTime.value.ToString());
-                file.WriteLine("PitExitDisplayFrames = " + PitExitDisplayFrames.value.ToString());
+                file.WriteLine("IntervalRefreshTime = " + IntervalRefreshTime.value?.ToString(System.Globalization.CultureInfo.InvariantCulture));
+                file.WriteLine("PitExitDisplayFrames = " + PitExitDisplayFrames.value?.ToString(System.Globalization.CultureInfo.InvariantCulture));
                 file.WriteLine("PlayerLocationNames = " + LocationNamesCheckBoxChecked.value.ToString());
                 file.WriteLine("PitRejoinPosition = " + PitRejoinCheckBoxChecked.value.ToString());
                 file.WriteLine("PositionChangedDisplayTime = " + PositionChangedDisplayTime.value.ToString());

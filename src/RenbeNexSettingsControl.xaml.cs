@@ -116,8 +116,9 @@ namespace RenbeNex.PluginSdk
                 ACCSectorCheckBoxCheckedLine = System.Text.RegularExpressions.Regex.Replace(ACCSectorCheckBoxCheckedLine, "[^.0-9]", "");
 
                 // int.Parse accepts digits only, so a value that still holds a '.' after stripping
-                // (e.g. "1.5") throws FormatException. So does a line left empty by stripping.
-                ScrollSpeed.value = int.Parse(ScrollSpeedLine);
+                // (e.g. "1.5") throws FormatException. So does a line left empty by stripping. The
+                // four decimal settings are read in the invariant culture, as UpdateTextFile writes them.
+                ScrollSpeed.value = decimal.Parse(ScrollSpeedLine, System.Globalization.CultureInfo.InvariantCulture);
                 ThemeNumber.value = int.Parse(ThemeNumberLine);
                 GlossSideCheckBoxChecked.value = int.Parse(GlossSideCheckBoxCheckedLine);
                 GlossScrollCheckBoxChecked.value = int.Parse(GlossScrollCheckBoxCheckedLine);
@@ -138,10 +139,10 @@ namespace RenbeNex.PluginSdk
                 CustomThemeColour3Text.value = CustomThemeColour3TextLine.Substring(CustomThemeColour3TextLine.IndexOf('#'));
                 CustomThemeColourOtherText.value = CustomThemeColourOtherTextLine.Substring(CustomThemeColourOtherTextLine.IndexOf('#'));
                 CustomThemeColourTextText.value = CustomThemeColourTextTextLine.Substring(CustomThemeColourTextTextLine.IndexOf('#'));
-                PageChangeSpeed.value = int.Parse(PageChangeSpeedLine);
+                PageChangeSpeed.value = decimal.Parse(PageChangeSpeedLine, System.Globalization.CultureInfo.InvariantCulture);
                 IntervalCheckBoxChecked.value = int.Parse(IntervalCheckBoxCheckedLine);
-                IntervalRefreshTime.value = int.Parse(IntervalRefreshTimeLine);
-                PitExitDisplayFrames.value = int.Parse(PitExitDisplayFramesLine);
+                IntervalRefreshTime.value = decimal.Parse(IntervalRefreshTimeLine, System.Globalization.CultureInfo.InvariantCulture);
+                PitExitDisplayFrames.value = decimal.Parse(PitExitDisplayFramesLine, System.Globalization.CultureInfo.InvariantCulture);
                 LocationNamesCheckBoxChecked.value = int.Parse(LocationNamesCheckBoxCheckedLine);
                 PitRejoinCheckBoxChecked.value = int.Parse(PitRejoinCheckBoxCheckedLine);
                 PositionChangedDisplayTime.value = int.Parse(PositionChangedDisplayTimeLine);
