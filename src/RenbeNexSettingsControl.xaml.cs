@@ -485,7 +485,7 @@ namespace RenbeNex.PluginSdk
 
         //Scroll speed code
         private void ScrollSpeedChangedCode(object sender, RoutedEventArgs e)
-        { ScrollSpeed.value = ScrollSpeedBox.Value;
+        { ScrollSpeed.value = ScrollSpeedBox.Value ?? ScrollSpeed.value;
             // Every change rewrites the whole options file at once; there is no batching or
             // deferred save.
             UpdateTextfileNow.UpdateTextFile();
@@ -840,28 +840,28 @@ namespace RenbeNex.PluginSdk
         {
             // ValueChanged also fires when the box is set during construction, so this handler can
             // run before Plugin is assigned.
-            PageChangeSpeed.value = PageChangeSpeedBox.Value;
+            PageChangeSpeed.value = PageChangeSpeedBox.Value ?? PageChangeSpeed.value;
             UpdateTextfileNow.UpdateTextFile();
         }
 
         private void PitExitDisplayFramesChangedCode(object sender, RoutedEventArgs e)
         {
-            PitExitDisplayFrames.value = PitExitDisplayFramesBox.Value;
+            PitExitDisplayFrames.value = PitExitDisplayFramesBox.Value ?? PitExitDisplayFrames.value;
             UpdateTextfileNow.UpdateTextFile();
         }
 
         //manage interval mode stuff
         private void IntervalRefreshTimeChangedCode(object sender, RoutedEventArgs e)
         {
-            IntervalRefreshTime.value = IntervalRefreshTimeBox.Value;
+            IntervalRefreshTime.value = IntervalRefreshTimeBox.Value ?? IntervalRefreshTime.value;
             UpdateTextfileNow.UpdateTextFile();
         }
 
         private void PositionChangedDisplayTimeBoxChangedCode(object sender, RoutedEventArgs e)
         {
-            // IntegerUpDown.Value is an int?. When the box is cleared it holds no value, and the
-            // second .Value throws InvalidOperationException.
-            PositionChangedDisplayTime.value = PositionChangedDisplayTimeBox.Value.Value;
+            // The number boxes' Value is null while the box is cleared; the stored value is then
+            // kept, so the file never holds an empty number that the next opening can't parse.
+            PositionChangedDisplayTime.value = PositionChangedDisplayTimeBox.Value ?? PositionChangedDisplayTime.value;
             UpdateTextfileNow.UpdateTextFile();
         }
         
