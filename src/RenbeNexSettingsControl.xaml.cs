@@ -19,7 +19,7 @@ namespace RenbeNex.PluginSdk
         public SettingsControl()
         {
             
-            // The options file is read by position, not by key: the 57 ReadLine calls below fix
+            // The options file is read by position, not by key: the 55 ReadLine calls below fix
             // which setting sits on which line, so the order here must match the order in which
             // UpdateTextfileNow.UpdateTextFile writes the file. The relative path resolves against
             // the process working directory. A file with fewer lines leaves later variables null,
@@ -187,12 +187,12 @@ namespace RenbeNex.PluginSdk
 
 
             // Initialisation.
+            // InitializeComponent must run before any named control is touched. The file is read
+            // first so every value is ready when the controls are filled.
             InitializeComponent();
 
             // Text setting.
             VersionBox1.Text = RenbeNexDataPlugin.VersionText;
-            // InitializeComponent must run before any named control is touched. The file is read
-            // first so every value is ready when the controls are filled.
             VersionBox2.Text = RenbeNexDataPlugin.VersionText;
             VersionBox3.Text = RenbeNexDataPlugin.VersionText;
             ChangeBox1.Text = RenbeNexDataPlugin.Changelog;
@@ -888,8 +888,8 @@ namespace RenbeNex.PluginSdk
         }
         private void ColorPicker4_SelectedColorChanged(object sender, System.EventArgs e)
         {
-            // Picker 4 maps to the "Other" colour and picker 5 to the text colour. Their numbers
-            // do not follow the order of the file lines.
+            // Picker 4 maps to the "Other" colour and picker 5 to the text colour, in the order
+            // of the file lines.
             CustomThemeColourOtherText.value = _colorPicker4.SelectedColor.ToString();
             CustomThemeColourOtherTextTextBox.Text = CustomThemeColourOtherText.value;
             UpdateTextfileNow.UpdateTextFile();
