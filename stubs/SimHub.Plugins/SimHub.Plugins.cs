@@ -14,13 +14,10 @@ namespace SimHub.Plugins
         void End(PluginManager pluginManager);
     }
 
-    public interface IWPFSettings
+    public interface IWPFSettingsV2
     {
         System.Windows.Controls.Control GetWPFSettingsControl(PluginManager pluginManager);
-    }
 
-    public interface IWPFSettingsV2 : IWPFSettings
-    {
         // The title of the plugin's entry in the host's left menu.
         string LeftMenuTitle { get; }
     }
